@@ -34,7 +34,6 @@ namespace UnityEngine {
 
     public class Component : Object {
         public GameObject gameObject { get; internal set; }
-        public Transform transform { get { return gameObject.transform; } }
     }
 
     public class Behaviour : Component { }
